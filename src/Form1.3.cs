@@ -222,6 +222,8 @@ namespace Arrow
 
                 // PlotReset runs before each direction so only one direction label shows its
                 // selected image; a direction outside 0 to 5 leaves the labels as they were.
+                // PlotReset sets the direction to 2, so the loaded one is put back afterwards.
+                int shadowDirection = arrowData.shadowDirection;
                 switch (arrowData.shadowDirection)
                 {
                     case 0:
@@ -249,6 +251,7 @@ namespace Arrow
                         LupLabel.ImageIndex = 8;
                         break;
                 }
+                arrowData.shadowDirection = shadowDirection;
 
                 // patternNo encodes both list and row: 0 to 99 is the first list, 100 to 199 the
                 // second and 200 and up the third, e.g. 205 selects row 5 of patternListBox3.
@@ -284,7 +287,7 @@ namespace Arrow
                 roundNumericUpDown.Value = (decimal)arrowData.shaftR;
                 distansNumeric.Value = (decimal)arrowData.distans;
                 lineWidthNumericUpDown.Value = (decimal)arrowData.lineWidth;
-                rotateUpDown.Value = (decimal)arrowData.pattRotate;
+                rotateUpDown.Value = (decimal)(arrowData.pattRotate * -1.0f);
                 shadowPosNumeric.Value = (decimal)arrowData.shadowSize;
                 gradetionDirectionComboBox.SelectedIndex = arrowData.gradetionDirection;
                 edgeCheck.Checked = arrowData.edgeEnabled;
@@ -790,6 +793,8 @@ namespace Arrow
 
                 // PlotReset runs before each direction so only one direction label shows its
                 // selected image; a direction outside 0 to 5 leaves the labels as they were.
+                // PlotReset sets the direction to 2, so the loaded one is put back afterwards.
+                int shadowDirection = arrowData.shadowDirection;
                 switch (arrowData.shadowDirection)
                 {
                     case 0:
@@ -817,6 +822,7 @@ namespace Arrow
                         LupLabel.ImageIndex = 8;
                         break;
                 }
+                arrowData.shadowDirection = shadowDirection;
 
                 // patternNo encodes list and row: 0 to 99 first list, 100 to 199 second, 200 and
                 // up third, e.g. 130 selects row 30 of patternListBox2.
@@ -848,7 +854,7 @@ namespace Arrow
                 roundNumericUpDown.Value = (decimal)arrowData.shaftR;
                 distansNumeric.Value = (decimal)arrowData.distans;
                 lineWidthNumericUpDown.Value = (decimal)arrowData.lineWidth;
-                rotateUpDown.Value = (decimal)arrowData.pattRotate;
+                rotateUpDown.Value = (decimal)(arrowData.pattRotate * -1.0f);
                 shadowPosNumeric.Value = (decimal)arrowData.shadowSize;
                 gradetionDirectionComboBox.SelectedIndex = arrowData.gradetionDirection;
                 lineCheckBox.Checked = arrowData.lineEnabled;
