@@ -1027,7 +1027,9 @@ namespace Arrow
             // width of 101 gives 50, not 50.5.
             ScalePoint.X = nowPoint.X - arrowDrawPicture.Width / 2 * 1.0f / (adjust); 
             ScalePoint.Y = nowPoint.Y - arrowDrawPicture.Height / 2 * 1.0f / (adjust);
-            bitmapGraphics.DrawImage(arrowDrawPicture.Image, ScalePoint);
+            // The size is given in millimetres as well: Mono's libgdiplus otherwise takes the
+            // image's pixels as page units instead of drawing it at its 100 dpi size.
+            bitmapGraphics.DrawImage(arrowDrawPicture.Image, ScalePoint.X, ScalePoint.Y, arrowDrawPicture.Width / adjust, arrowDrawPicture.Height / adjust);
             bitmapGraphics.Dispose();
         }
 

@@ -39,8 +39,10 @@ namespace Arrow
 			gD.Clear(clearColor);
 
 			// 動作単位と目盛り。原点は左中
-			gD.PageUnit = GraphicsUnit.Millimeter;
-			gD.PageScale = 1.0f;
+			// Millimetres as a world scale (adjust pixels each on this 100 dpi bitmap) rather than
+			// as page units: Mono's libgdiplus leaves page units out of pen widths and of the
+			// gradient and texture brushes.
+			gD.ScaleTransform(adjust, adjust);
 
 			// 描画する矢印の位置を移動、回転
 			gD.TranslateTransform(arrowDrawPicture.Width / adjust / 2.0f, arrowDrawPicture.Height / adjust / 2.0f);

@@ -19,12 +19,32 @@ namespace Arrow
 		private System.Windows.Forms.Button printButton;
 		private System.Windows.Forms.Button cancelButton;
 
+		/// <summary>
+		/// The document's print controller from before the preview. Mono's PrintPreviewControl
+		/// replaces it with its preview controller and does not put it back, so that a later
+		/// Print() would only draw another preview; it is put back when this form closes.
+		/// </summary>
+		private System.Drawing.Printing.PrintController documentController;
+
 		public Form2()
 		{
 			//
 			// Windows フォーム デザイナ サポートに必要です。
 			//
 			InitializeComponent();
+		}
+
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			if (Visible)
+			{
+				documentController = printPreviewControl.Document.PrintController;
+			}
+			else
+			{
+				printPreviewControl.Document.PrintController = documentController;
+			}
+			base.OnVisibleChanged(e);
 		}
 
 		#region Windows フォーム デザイナで生成されたコード
