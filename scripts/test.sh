@@ -6,4 +6,4 @@ bash scripts/setup.sh
 dotnet build Arrow.Tests/Arrow.Tests.csproj
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 xvfb-run -a -s "-screen 0 1600x1200x24" \
-	mono "$runner" Arrow.Tests/bin/Debug/net48/Arrow.Tests.dll -parallel none
+	mono "$runner" Arrow.Tests/bin/Debug/net48/Arrow.Tests.dll -parallel none -noshadow
