@@ -600,14 +600,16 @@ namespace Arrow
 			this.toolStripTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.toolStripTextBox1.Name = "toolStripTextBox1";
 			this.toolStripTextBox1.ReadOnly = true;
-			this.toolStripTextBox1.Size = new System.Drawing.Size(60, 23);
+			this.toolStripTextBox1.Size = new System.Drawing.Size(80, 23);
 			this.toolStripTextBox1.Text = "位置(mm)";
+			this.toolStripTextBox1.TextBox.MinimumSize = new System.Drawing.Size(80, 0);
 			// 
 			// locationTextBox
 			// 
 			this.locationTextBox.Name = "locationTextBox";
 			this.locationTextBox.ReadOnly = true;
 			this.locationTextBox.Size = new System.Drawing.Size(120, 23);
+			this.locationTextBox.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
 			// 
 			// ファイルToolStripMenuItem
 			// 
@@ -810,7 +812,7 @@ namespace Arrow
 			this.moveLabel.ForeColor = System.Drawing.Color.White;
 			this.moveLabel.Location = new System.Drawing.Point(0, 0);
 			this.moveLabel.Name = "moveLabel";
-			this.moveLabel.Size = new System.Drawing.Size(330, 20);
+			this.moveLabel.Size = new System.Drawing.Size(330, 22);
 			this.moveLabel.TabIndex = 0;
 			this.moveLabel.Text = "位置";
 			this.moveLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -820,7 +822,7 @@ namespace Arrow
 			// 
 			this.toolExitButton.Location = new System.Drawing.Point(332, 0);
 			this.toolExitButton.Name = "toolExitButton";
-			this.toolExitButton.Size = new System.Drawing.Size(28, 20);
+			this.toolExitButton.Size = new System.Drawing.Size(28, 22);
 			this.toolExitButton.TabIndex = 1;
 			this.toolExitButton.Text = "×";
 			this.toolExitButton.UseVisualStyleBackColor = true;
@@ -1910,7 +1912,7 @@ namespace Arrow
 			// 
 			// Form1
 			// 
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(1240, 900);
 			this.Controls.Add(this.toolPanel);
 			this.Controls.Add(this.panel);

@@ -88,9 +88,9 @@ namespace Arrow
 			// casseteLabel
 			// 
 			this.casseteLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.casseteLabel.Location = new System.Drawing.Point(60, 538);
+			this.casseteLabel.Location = new System.Drawing.Point(60, 536);
 			this.casseteLabel.Name = "casseteLabel";
-			this.casseteLabel.Size = new System.Drawing.Size(160, 12);
+			this.casseteLabel.Size = new System.Drawing.Size(160, 16);
 			this.casseteLabel.TabIndex = 2;
 			// 
 			// label2
@@ -106,9 +106,9 @@ namespace Arrow
 			// label10
 			// 
 			this.label10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.label10.Location = new System.Drawing.Point(278, 538);
+			this.label10.Location = new System.Drawing.Point(278, 536);
 			this.label10.Name = "label10";
-			this.label10.Size = new System.Drawing.Size(40, 12);
+			this.label10.Size = new System.Drawing.Size(40, 16);
 			this.label10.TabIndex = 4;
 			// 
 			// label3
