@@ -9,7 +9,7 @@ namespace Arrow.Tests
 	/// <summary>Printing on the default printer: CUPS-PDF here, which writes ~/PDF/*.pdf.</summary>
 	public class PrintTest : ArrowFormTest
 	{
-		static readonly string printed = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+		static readonly string printed = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
 		static int PrintedFiles()
 		{

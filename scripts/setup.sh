@@ -13,9 +13,10 @@ if [ -n "$missing" ]; then
 	DEBIAN_FRONTEND=noninteractive apt-get install -y $missing
 fi
 
-if ! lpstat -r >/dev/null 2>&1; then
+running() { lpstat -r 2>/dev/null | grep -q "scheduler is running"; }
+if ! running; then
 	/usr/sbin/cupsd
-	for i in $(seq 1 30); do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
+	for i in $(seq 1 30); do running && break; sleep 1; done
 fi
 if ! lpstat -p PDF >/dev/null 2>&1; then
 	lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null
