@@ -33,7 +33,8 @@ namespace Arrow.Tests
 
 			using (Bitmap saved = new Bitmap(path))
 				Assert.True(SamePixels((Bitmap)Get<PictureBox>("drawShowBox").Image, saved));
-			Assert.False(Get<bool>("dataNoSaved"));
+			// the design itself is still unsaved
+			Assert.True(Get<bool>("dataNoSaved"));
 		}
 
 		[Fact]

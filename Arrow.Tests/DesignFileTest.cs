@@ -40,7 +40,7 @@ namespace Arrow.Tests
 		public void NewPutsTheControlsAndDataBack()
 		{
 			Form1.ArrowData fresh = form.arrowData;
-			Bitmap freshPreview = Preview;
+			Bitmap freshPreview = new Bitmap(Preview);
 			Get<NumericUpDown>("widthNumeric").Value = 50;
 			Get<NumericUpDown>("rotateNumericUpDown").Value = 45;
 			Get<ComboBox>("arrowTypeCombo").SelectedIndex = 3;
@@ -105,7 +105,7 @@ namespace Arrow.Tests
 			Assert.Equal(64, saved.shadowColorPanel_A);
 			Assert.Equal(102, saved.patternNo);
 			Dictionary<string, string> controls = ControlValues();
-			Bitmap picture = Preview;
+			Bitmap picture = new Bitmap(Preview);
 			string path = Path.Combine(folder, "design.ard");
 			Answer(FileName(path, "Save"));
 			Menu("データー保存");

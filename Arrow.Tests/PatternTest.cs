@@ -44,7 +44,7 @@ namespace Arrow.Tests
 			Get<ImageList>("imagePatList").Images[0] = TwoToneTile();
 			Raise("PatternCheckBox_Click");
 			Raise("RenewButton_Click");
-			Bitmap small = Preview;
+			Bitmap small = new Bitmap(Preview);
 			Raise("DownButton_Click");
 			Assert.Equal(0, Get<ProgressBar>("pattSizeBar").Value);
 			Assert.Equal(0.4f, form.arrowData.pattSize);
@@ -52,7 +52,7 @@ namespace Arrow.Tests
 			Assert.Equal(12, Get<ProgressBar>("pattSizeBar").Value);
 			Assert.Equal(1.6f, form.arrowData.pattSize);
 			Raise("RenewButton_Click");
-			Bitmap large = Preview;
+			Bitmap large = new Bitmap(Preview);
 			Assert.False(SamePixels(small, large));
 
 			Get<NumericUpDown>("rotateUpDown").Value = 45;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,6 +45,45 @@ namespace Arrow.Tests
 			PointF shadow = Centre(Preview, p => p.A > 100 && p.A < 160 && p.R < 40);
 			Assert.Equal(dx, Math.Abs(shadow.X - body.X) < 6 ? 0 : Math.Sign(shadow.X - body.X));
 			Assert.Equal(dy, Math.Abs(shadow.Y - body.Y) < 6 ? 0 : Math.Sign(shadow.Y - body.Y));
+		}
+
+		[Theory]
+		[InlineData(0)]
+		[InlineData(1)]
+		[InlineData(2)]
+		[InlineData(3)]
+		[InlineData(4)]
+		public void DownShadowIsTheUpShadowMovedDown(int type)
+		{
+			// no outline, a notched back and a flat top; a shadow further off than the arrow is
+			// high falls wholly beside it, and 12.7 mm is 50 px on the 100 dpi preview
+			Get<CheckBox>("lineCheckBox").Checked = false;
+			Get<ComboBox>("arrowTypeCombo").SelectedIndex = type;
+			Get<NumericUpDown>("tiltBNumericUpDown").Value = 5;
+			Get<NumericUpDown>("TBLongNumericUpDown").Value = 5;
+			Get<NumericUpDown>("heightNumeric").Value = 10;
+			Raise("ShadowRadio_Click");
+			Get<NumericUpDown>("shadowPosNumeric").Value = 12.7m;
+			Raise("UpLabel_Click");
+			HashSet<Point> up = ShadowPixels(Preview, 100);
+			Raise("DownLabel_Click");
+			HashSet<Point> down = ShadowPixels(Preview, 0);
+
+			Assert.True(up.Count > 1000);
+			Assert.True(up.SetEquals(down));
+		}
+
+		/// <summary>The shadow's pixels, moved down by moveY.</summary>
+		static HashSet<Point> ShadowPixels(Bitmap bitmap, int moveY)
+		{
+			HashSet<Point> shadow = new HashSet<Point>();
+			for (int j = 0; j < bitmap.Height; j++)
+				for (int i = 0; i < bitmap.Width; i++)
+				{
+					Color p = bitmap.GetPixel(i, j);
+					if (p.A > 100 && p.A < 160 && p.R < 40) shadow.Add(new Point(i, j + moveY));
+				}
+			return shadow;
 		}
 
 		[Fact]

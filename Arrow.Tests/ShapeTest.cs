@@ -36,6 +36,21 @@ namespace Arrow.Tests
 			Assert.InRange(EmptyColumnsRightOfCentre(Preview), 12, 24);
 		}
 
+		[Fact]
+		public void EachChevronOfTypeTwoIsFilledLikeTypeOne()
+		{
+			// a long shaft widens the canvas, so all three chevrons fit, 3 mm apart
+			Get<NumericUpDown>("shaftWidthNumeric").Value = 50;
+			Get<NumericUpDown>("distansNumeric").Value = 3;
+			Get<ComboBox>("arrowTypeCombo").SelectedIndex = 1;
+			Raise("RenewButton_Click");
+			int one = Count(Preview, Color.White);
+			Get<ComboBox>("arrowTypeCombo").SelectedIndex = 2;
+			Raise("RenewButton_Click");
+
+			Assert.InRange(Count(Preview, Color.White), one * 3 * 0.98, one * 3 * 1.02);
+		}
+
 		static int EmptyColumnsRightOfCentre(Bitmap bitmap)
 		{
 			return Enumerable.Range(bitmap.Width / 2 + 2, bitmap.Width / 2 - 2)
@@ -64,7 +79,7 @@ namespace Arrow.Tests
 				Raise("RenewButton_Click");
 				Assert.Equal(type, form.arrowData.type);
 				Assert.True(Count(Preview, Color.White) > 500);
-				shapes.Add(Preview);
+				shapes.Add(new Bitmap(Preview));
 			}
 			for (int a = 0; a < 5; a++)
 				for (int b = a + 1; b < 5; b++)

@@ -946,7 +946,10 @@ namespace Arrow
 			LinearGradientBrush		linearBrush = new LinearGradientBrush (gradeRect, gradetionColor1Panel.BackColor, gradetionColor2Panel.BackColor, mode);
 			graphics.FillRectangle(linearBrush, gradeRect);
 			// The picture box keeps the bitmap after the Graphics object is disposed.
+			Image oldGradeImage = gradetionpictureBox.Image;
 			gradetionpictureBox.Image = gradeImage;
+			if (oldGradeImage != null) oldGradeImage.Dispose();
+			linearBrush.Dispose();
 			graphics.Dispose();
 		}
 
@@ -991,7 +994,9 @@ namespace Arrow
             // The bitmap resolution is fixed so that millimetre page units map onto a known pixel
             // count. The later DrawImage places the arrow in millimetres on this bitmap.
             bmp.SetResolution(100.0f, 100.0f);
+            Image oldImage = drawShowBox.Image;
             drawShowBox.Image = bmp;
+            if (oldImage != null) oldImage.Dispose();
             g.Dispose();
             DrawArrow();
             // Any drop onto the canvas marks the design as changed, even if no setting was

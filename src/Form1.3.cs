@@ -361,9 +361,6 @@ namespace Arrow
                     // The PNG is whatever drawShowBox currently shows, so it reflects the last
                     // DrawArrow call.
                     drawShowBox.Image.Save(picSaveFileDialog.FileName, ImageFormat.Png);
-                    // Exporting the PNG also marks the design as saved, although the arrow data
-                    // file is not written.
-                    dataNoSaved = false;
                 }
                 else
                 {

@@ -374,6 +374,7 @@ namespace Arrow
 					}
             
 					if( i % 10 == 0){
+						repetiveLightPen.Dispose();
 						repetiveLightPen = new Pen( Color.LightPink, 0.1F);
 					}
 
@@ -382,6 +383,7 @@ namespace Arrow
 					// as millimetres. That is longer than the image, so the line reaches the right
 					// edge.
 					g.DrawLine(repetiveLightPen, 0, j, bitmap.Width, j);
+					repetiveLightPen.Dispose();
 
 					j++;   
 				}
@@ -393,12 +395,15 @@ namespace Arrow
 			// Units are set back to pixels before the bitmap is handed to the control.
 			g.PageUnit = GraphicsUnit.Pixel;//ピクセルに戻す
 
-			// The bitmap stays in use as the background image, so only the Graphics is released
-			// here.
+			// The bitmap stays in use as the background image, so it is not released with the
+			// Graphics, pens and brush below.
 			drawShowBox.BackgroundImage = bitmap;//drawShowBoxのフォームページに設定
 
 			//Resourceを開放する
 			g.Dispose();
+			borderPen.Dispose();
+			gridPen.Dispose();
+			whiteBrush.Dispose();
 
 		}
 

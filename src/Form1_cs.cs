@@ -20,6 +20,7 @@ namespace Arrow
 			tempBitmap.SetResolution(100f, 100f);
 
 			// 描画するビットマップを生成。
+			Image oldImage = arrowDrawPicture.Image;
 			arrowDrawPicture.Image = tempBitmap;
 			// The same bitmap is set as both Image and BackgroundImage, so everything drawn
 			// through gD shows in either slot.
@@ -240,8 +241,6 @@ namespace Arrow
 							pathShadow.AddArc(arrowPoints[11].X + arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) - arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 
-						// This case runs from point 0 and returns to point 0, without the closing
-						// arc that the up and right cases add.
 						case 2:
 							//右下
 							pathShadow.AddLine(arrowPoints[0].X + arrowData.shadowSize, arrowPoints[0].Y + arrowData.shadowSize, arrowPoints[1].X + arrowData.shadowSize, arrowPoints[1].Y + arrowData.shadowSize);
@@ -256,7 +255,8 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[6].X + arrowData.shadowSize, arrowPoints[6].Y + arrowData.shadowSize, arrowPoints[7].X + arrowData.shadowSize, arrowPoints[7].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[7].X + arrowData.shadowSize, arrowPoints[7].Y + arrowData.shadowSize, arrowPoints[8].X + arrowData.shadowSize, arrowPoints[8].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[8].X + arrowData.shadowSize, arrowPoints[8].Y + arrowData.shadowSize, arrowPoints[9].X + arrowData.shadowSize, arrowPoints[9].Y + arrowData.shadowSize);
-							pathShadow.AddLine(arrowPoints[9].X + arrowData.shadowSize, arrowPoints[9].Y + arrowData.shadowSize, arrowPoints[0].X + arrowData.shadowSize, arrowPoints[0].Y + arrowData.shadowSize);
+							pathShadow.AddLine(arrowPoints[9].X + arrowData.shadowSize, arrowPoints[9].Y + arrowData.shadowSize, arrowPoints[10].X + arrowData.shadowSize, arrowPoints[10].Y + arrowData.shadowSize);
+							pathShadow.AddArc(arrowPoints[11].X + arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) + arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 
 						case 3:
@@ -273,7 +273,8 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[6].X, arrowPoints[6].Y + arrowData.shadowSize, arrowPoints[7].X, arrowPoints[7].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[7].X, arrowPoints[7].Y + arrowData.shadowSize, arrowPoints[8].X, arrowPoints[8].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[8].X, arrowPoints[8].Y + arrowData.shadowSize, arrowPoints[9].X, arrowPoints[9].Y + arrowData.shadowSize);
-							pathShadow.AddLine(arrowPoints[9].X, arrowPoints[9].Y + arrowData.shadowSize, arrowPoints[0].X, arrowPoints[0].Y + arrowData.shadowSize);
+							pathShadow.AddLine(arrowPoints[9].X, arrowPoints[9].Y + arrowData.shadowSize, arrowPoints[10].X, arrowPoints[10].Y + arrowData.shadowSize);
+							pathShadow.AddArc(arrowPoints[11].X, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) + arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 
 						case 4:
@@ -486,7 +487,7 @@ namespace Arrow
 						case 3:
 							//下
 							pathShadow.AddLine(arrowPoints[0].X, arrowPoints[0].Y + arrowData.shadowSize, arrowPoints[1].X, arrowPoints[1].Y + arrowData.shadowSize);
-							pathShadow.AddLine(arrowPoints[1].X, arrowPoints[0].Y + arrowData.shadowSize, arrowPoints[2].X, arrowPoints[1].Y + arrowData.shadowSize);
+							pathShadow.AddLine(arrowPoints[1].X, arrowPoints[1].Y + arrowData.shadowSize, arrowPoints[2].X, arrowPoints[2].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[2].X, arrowPoints[2].Y + arrowData.shadowSize, arrowPoints[3].X, arrowPoints[3].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[3].X, arrowPoints[3].Y + arrowData.shadowSize, arrowPoints[4].X, arrowPoints[4].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[4].X, arrowPoints[4].Y + arrowData.shadowSize, arrowPoints[5].X, arrowPoints[5].Y + arrowData.shadowSize);
@@ -600,6 +601,7 @@ namespace Arrow
 					if (arrowData.lineEnabled)
 					{
 						// つづみ矢印の描画
+						path = new System.Drawing.Drawing2D.GraphicsPath();
 						arrowPoints[0] = new PointF(arrowData.backtilt - arrowData.lineWidth / 2.0f + outerPlus * ii, 0.0f);
 						arrowPoints[1] = new PointF(-1.0f * arrowData.lineWidth / 2.0f + outerPlus * ii, arrowData.height / 2.0f + arrowData.lineWidth / 2.0f);
 						arrowPoints[2] = new PointF(arrowData.tipBackSize + arrowData.lineWidth / 2.0f + outerPlus * ii, arrowPoints[1].Y);
@@ -688,7 +690,7 @@ namespace Arrow
 							case 3:
 								//下
 								pathShadow.AddLine(arrowPoints[0].X, arrowPoints[0].Y + arrowData.shadowSize, arrowPoints[1].X, arrowPoints[1].Y + arrowData.shadowSize);
-								pathShadow.AddLine(arrowPoints[1].X, arrowPoints[0].Y + arrowData.shadowSize, arrowPoints[2].X, arrowPoints[1].Y + arrowData.shadowSize);
+								pathShadow.AddLine(arrowPoints[1].X, arrowPoints[1].Y + arrowData.shadowSize, arrowPoints[2].X, arrowPoints[2].Y + arrowData.shadowSize);
 								pathShadow.AddLine(arrowPoints[2].X, arrowPoints[2].Y + arrowData.shadowSize, arrowPoints[3].X, arrowPoints[3].Y + arrowData.shadowSize);
 								pathShadow.AddLine(arrowPoints[3].X, arrowPoints[3].Y + arrowData.shadowSize, arrowPoints[4].X, arrowPoints[4].Y + arrowData.shadowSize);
 								pathShadow.AddLine(arrowPoints[4].X, arrowPoints[4].Y + arrowData.shadowSize, arrowPoints[5].X, arrowPoints[5].Y + arrowData.shadowSize);
@@ -916,7 +918,7 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[4].X, arrowPoints[4].Y + arrowData.shadowSize, arrowPoints[5].X, arrowPoints[5].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[5].X, arrowPoints[5].Y + arrowData.shadowSize, arrowPoints[6].X, arrowPoints[6].Y + arrowData.shadowSize);
 							pathShadow.AddArc(arrowPoints[7].X, arrowPoints[6].Y + arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 180.0f, 90.0f);
-							pathShadow.AddLine(arrowPoints[7].X, arrowPoints[7].Y + arrowData.shadowSize, arrowPoints[0].X + arrowData.shadowSize, arrowPoints[0].Y + arrowData.shadowSize);
+							pathShadow.AddLine(arrowPoints[7].X, arrowPoints[7].Y + arrowData.shadowSize, arrowPoints[0].X, arrowPoints[0].Y + arrowData.shadowSize);
 							break;
 
 						case 4:
@@ -1268,6 +1270,7 @@ namespace Arrow
 			// The preview shares the same bitmap object and does not receive a copy, so later
 			// drawing on it shows in both boxes.
 			viewPictureBox.Image = arrowDrawPicture.Image;
+			if (oldImage != null) oldImage.Dispose();
 
 			// Only the path held last is disposed here. Brushes, pens and earlier paths are not.
 			path.Dispose();
