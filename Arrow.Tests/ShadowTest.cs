@@ -42,7 +42,7 @@ namespace Arrow.Tests
 			Assert.Equal(image, Get<Label>(label).ImageIndex);
 
 			PointF body = Centre(Preview, p => p.A == 255 && p.R == 255);
-			PointF shadow = Centre(Preview, p => p.A > 100 && p.A < 160 && p.R < 40);
+			PointF shadow = Centre(Preview, IsShadow);
 			Assert.Equal(dx, Math.Abs(shadow.X - body.X) < 6 ? 0 : Math.Sign(shadow.X - body.X));
 			Assert.Equal(dy, Math.Abs(shadow.Y - body.Y) < 6 ? 0 : Math.Sign(shadow.Y - body.Y));
 		}
@@ -79,11 +79,14 @@ namespace Arrow.Tests
 			HashSet<Point> shadow = new HashSet<Point>();
 			for (int j = 0; j < bitmap.Height; j++)
 				for (int i = 0; i < bitmap.Width; i++)
-				{
-					Color p = bitmap.GetPixel(i, j);
-					if (p.A > 100 && p.A < 160 && p.R < 40) shadow.Add(new Point(i, j + moveY));
-				}
+					if (IsShadow(bitmap.GetPixel(i, j))) shadow.Add(new Point(i, j + moveY));
 			return shadow;
+		}
+
+		/// <summary>A pixel of the default shadow: black at about half alpha.</summary>
+		static bool IsShadow(Color p)
+		{
+			return p.A > 100 && p.A < 160 && p.R < 40;
 		}
 
 		[Fact]
