@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Printing;
 using System.Windows.Forms;
 
 namespace Arrow
