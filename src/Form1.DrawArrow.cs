@@ -26,10 +26,10 @@ namespace Arrow
 			arrowDrawPicture.BackgroundImage = tempBitmap;
 
 			// 矢印の塗りと線の初期化
-			Color myColor = Color.FromArgb((int)arrowData.colorPanel_A, (int)arrowData.colorPanel_R, (int)arrowData.colorPanel_G, (int)arrowData.colorPanel_B);
+			Color myColor = Color.FromArgb(arrowData.colorPanel_A, arrowData.colorPanel_R, arrowData.colorPanel_G, arrowData.colorPanel_B);
 			// The three-argument FromArgb gives alpha 255, so the outline is always opaque, while
 			// the fill colour above carries its own alpha.
-			Color myLineColor = Color.FromArgb((int)arrowData.lineColorPanel_R, (int)arrowData.lineColorPanel_G, (int)arrowData.lineColorPanel_B);
+			Color myLineColor = Color.FromArgb(arrowData.lineColorPanel_R, arrowData.lineColorPanel_G, arrowData.lineColorPanel_B);
 			Brush myBrush = new SolidBrush(myColor);
 			Pen myLinePen = new Pen(myLineColor, arrowData.lineWidth);
 
@@ -48,7 +48,7 @@ namespace Arrow
 			gD.TranslateTransform(arrowDrawPicture.Width / adjust / 2.0f, arrowDrawPicture.Height / adjust / 2.0f);
 			// Rotation turns about the centre set above. Every shape, shadow and brush fill below
 			// is rotated with it.
-			gD.RotateTransform((float)arrowData.rotate);
+			gD.RotateTransform(arrowData.rotate);
 
 
 			// 矢印を描くGraphicsPath
@@ -101,7 +101,7 @@ namespace Arrow
 					{
 						// The arc's box is sized with shaftR + lineWidth, so the outline's rounded
 						// corner follows the enlarged outline and not the fill's radius.
-						path.AddArc(arrowPoints[1].X, -1.0f * arrowPoints[2].Y, (float)(arrowData.shaftR + arrowData.lineWidth) * 2.0f, (float)(arrowData.shaftR + arrowData.lineWidth) * 2.0f, 180.0f, 90.0f);
+						path.AddArc(arrowPoints[1].X, -1.0f * arrowPoints[2].Y, (arrowData.shaftR + arrowData.lineWidth) * 2.0f, (arrowData.shaftR + arrowData.lineWidth) * 2.0f, 180.0f, 90.0f);
 					}
 					else
 					{
@@ -120,7 +120,7 @@ namespace Arrow
 
 					if (arrowData.shaftR > 0.1f)
 					{
-						path.AddArc(arrowPoints[0].X, -1.0f * (arrowPoints[10].Y + ((arrowData.shaftR + arrowData.lineWidth) * 2.0f)), (float)(arrowData.shaftR + arrowData.lineWidth) * 2.0f, (float)(arrowData.shaftR + arrowData.lineWidth) * 2.0f, 90.0f, 90.0f);
+						path.AddArc(arrowPoints[0].X, -1.0f * (arrowPoints[10].Y + ((arrowData.shaftR + arrowData.lineWidth) * 2.0f)), (arrowData.shaftR + arrowData.lineWidth) * 2.0f, (arrowData.shaftR + arrowData.lineWidth) * 2.0f, 90.0f, 90.0f);
 					}
 					else
 					{
@@ -174,7 +174,7 @@ namespace Arrow
 				path = new System.Drawing.Drawing2D.GraphicsPath();
 				// Unlike the outline, there is no radius check here. The arc is added even when
 				// shaftR is 0.
-				path.AddArc(arrowPoints[1].X, -1.0f * arrowPoints[2].Y, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 180.0f, 90.0f);
+				path.AddArc(arrowPoints[1].X, -1.0f * arrowPoints[2].Y, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 180.0f, 90.0f);
 
 				path.AddLine(arrowPoints[2], arrowPoints[3]);
 				path.AddLine(arrowPoints[3], arrowPoints[4]);
@@ -199,7 +199,7 @@ namespace Arrow
 				// offset part shows.
 				if (arrowData.shadowEnabled == true)
 				{
-					Color myShadowColor = Color.FromArgb((int)arrowData.shadowColorPanel_A, (int)arrowData.shadowColorPanel_R, (int)arrowData.shadowColorPanel_G, (int)arrowData.shadowColorPanel_B);
+					Color myShadowColor = Color.FromArgb(arrowData.shadowColorPanel_A, arrowData.shadowColorPanel_R, arrowData.shadowColorPanel_G, arrowData.shadowColorPanel_B);
 
 					Brush myShadowBrush = new SolidBrush(myShadowColor);
 
@@ -212,7 +212,7 @@ namespace Arrow
 					{
 						case 0:
 							//上
-							pathShadow.AddArc(arrowPoints[1].X, -1.0f * arrowPoints[2].Y - arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 180.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[1].X, -1.0f * arrowPoints[2].Y - arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 180.0f, 90.0f);
 							pathShadow.AddLine(arrowPoints[2].X, arrowPoints[2].Y - arrowData.shadowSize, arrowPoints[3].X, arrowPoints[3].Y - arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[3].X, arrowPoints[3].Y - arrowData.shadowSize, arrowPoints[4].X, arrowPoints[4].Y - arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[4].X, arrowPoints[4].Y - arrowData.shadowSize, arrowPoints[5].X, arrowPoints[5].Y - arrowData.shadowSize);
@@ -222,12 +222,12 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[8].X, arrowPoints[8].Y - arrowData.shadowSize, arrowPoints[9].X, arrowPoints[9].Y - arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[9].X, arrowPoints[9].Y - arrowData.shadowSize, arrowPoints[10].X, arrowPoints[10].Y - arrowData.shadowSize);
 
-							pathShadow.AddArc(arrowPoints[11].X, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) - arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[11].X, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) - arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 
 						case 1:
 							//右上
-							pathShadow.AddArc(arrowPoints[1].X + arrowData.shadowSize, -1.0f * arrowPoints[2].Y - arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 180.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[1].X + arrowData.shadowSize, -1.0f * arrowPoints[2].Y - arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 180.0f, 90.0f);
 							pathShadow.AddLine(arrowPoints[2].X + arrowData.shadowSize, arrowPoints[2].Y - arrowData.shadowSize, arrowPoints[3].X + arrowData.shadowSize, arrowPoints[3].Y - arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[3].X + arrowData.shadowSize, arrowPoints[3].Y - arrowData.shadowSize, arrowPoints[4].X + arrowData.shadowSize, arrowPoints[4].Y - arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[4].X + arrowData.shadowSize, arrowPoints[4].Y - arrowData.shadowSize, arrowPoints[5].X + arrowData.shadowSize, arrowPoints[5].Y - arrowData.shadowSize);
@@ -237,14 +237,14 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[8].X + arrowData.shadowSize, arrowPoints[8].Y - arrowData.shadowSize, arrowPoints[9].X + arrowData.shadowSize, arrowPoints[9].Y - arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[9].X + arrowData.shadowSize, arrowPoints[9].Y - arrowData.shadowSize, arrowPoints[10].X + arrowData.shadowSize, arrowPoints[10].Y - arrowData.shadowSize);
 
-							pathShadow.AddArc(arrowPoints[11].X + arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) - arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[11].X + arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) - arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 
 						case 2:
 							//右下
 							pathShadow.AddLine(arrowPoints[0].X + arrowData.shadowSize, arrowPoints[0].Y + arrowData.shadowSize, arrowPoints[1].X + arrowData.shadowSize, arrowPoints[1].Y + arrowData.shadowSize);
 
-							pathShadow.AddArc(arrowPoints[1].X + arrowData.shadowSize, -1.0f * arrowPoints[2].Y + arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 180.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[1].X + arrowData.shadowSize, -1.0f * arrowPoints[2].Y + arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 180.0f, 90.0f);
 
 
 							pathShadow.AddLine(arrowPoints[2].X + arrowData.shadowSize, arrowPoints[2].Y + arrowData.shadowSize, arrowPoints[3].X + arrowData.shadowSize, arrowPoints[3].Y + arrowData.shadowSize);
@@ -255,14 +255,14 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[7].X + arrowData.shadowSize, arrowPoints[7].Y + arrowData.shadowSize, arrowPoints[8].X + arrowData.shadowSize, arrowPoints[8].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[8].X + arrowData.shadowSize, arrowPoints[8].Y + arrowData.shadowSize, arrowPoints[9].X + arrowData.shadowSize, arrowPoints[9].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[9].X + arrowData.shadowSize, arrowPoints[9].Y + arrowData.shadowSize, arrowPoints[10].X + arrowData.shadowSize, arrowPoints[10].Y + arrowData.shadowSize);
-							pathShadow.AddArc(arrowPoints[11].X + arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) + arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[11].X + arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) + arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 
 						case 3:
 							//下
 							pathShadow.AddLine(arrowPoints[0].X, arrowPoints[0].Y + arrowData.shadowSize, arrowPoints[1].X, arrowPoints[1].Y + arrowData.shadowSize);
 
-							pathShadow.AddArc(arrowPoints[1].X, -1.0f * arrowPoints[2].Y + arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 180.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[1].X, -1.0f * arrowPoints[2].Y + arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 180.0f, 90.0f);
 
 
 							pathShadow.AddLine(arrowPoints[2].X, arrowPoints[2].Y + arrowData.shadowSize, arrowPoints[3].X, arrowPoints[3].Y + arrowData.shadowSize);
@@ -273,12 +273,12 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[7].X, arrowPoints[7].Y + arrowData.shadowSize, arrowPoints[8].X, arrowPoints[8].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[8].X, arrowPoints[8].Y + arrowData.shadowSize, arrowPoints[9].X, arrowPoints[9].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[9].X, arrowPoints[9].Y + arrowData.shadowSize, arrowPoints[10].X, arrowPoints[10].Y + arrowData.shadowSize);
-							pathShadow.AddArc(arrowPoints[11].X, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) + arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[11].X, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) + arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 
 						case 4:
 							//左下
-							pathShadow.AddArc(arrowPoints[1].X - arrowData.shadowSize, -1.0f * arrowPoints[2].Y + arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 180.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[1].X - arrowData.shadowSize, -1.0f * arrowPoints[2].Y + arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 180.0f, 90.0f);
 							pathShadow.AddLine(arrowPoints[2].X - arrowData.shadowSize, arrowPoints[2].Y + arrowData.shadowSize, arrowPoints[3].X - arrowData.shadowSize, arrowPoints[3].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[3].X - arrowData.shadowSize, arrowPoints[3].Y + arrowData.shadowSize, arrowPoints[4].X - arrowData.shadowSize, arrowPoints[4].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[4].X - arrowData.shadowSize, arrowPoints[4].Y + arrowData.shadowSize, arrowPoints[5].X - arrowData.shadowSize, arrowPoints[5].Y + arrowData.shadowSize);
@@ -288,7 +288,7 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[8].X - arrowData.shadowSize, arrowPoints[8].Y + arrowData.shadowSize, arrowPoints[9].X - arrowData.shadowSize, arrowPoints[9].Y + arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[9].X - arrowData.shadowSize, arrowPoints[9].Y + arrowData.shadowSize, arrowPoints[10].X - arrowData.shadowSize, arrowPoints[10].Y + arrowData.shadowSize);
 
-							pathShadow.AddArc(arrowPoints[0].X - arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) + arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[0].X - arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) + arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 
 						case 5:
@@ -303,7 +303,7 @@ namespace Arrow
 							pathShadow.AddLine(arrowPoints[8].X - arrowData.shadowSize, arrowPoints[8].Y - arrowData.shadowSize, arrowPoints[9].X - arrowData.shadowSize, arrowPoints[9].Y - arrowData.shadowSize);
 							pathShadow.AddLine(arrowPoints[9].X - arrowData.shadowSize, arrowPoints[9].Y - arrowData.shadowSize, arrowPoints[10].X - arrowData.shadowSize, arrowPoints[10].Y - arrowData.shadowSize);
 
-							pathShadow.AddArc(arrowPoints[11].X - arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) - arrowData.shadowSize, arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
+							pathShadow.AddArc(arrowPoints[11].X - arrowData.shadowSize, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f) - arrowData.shadowSize, arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 							break;
 					}
 
@@ -342,8 +342,8 @@ namespace Arrow
 				{
 					// The gradient colours are built without alpha, so they are opaque. Where they
 					// are enabled, they fully hide the solid and pattern layers under them.
-					Color gradeColor1 = Color.FromArgb((int)arrowData.gradetionColor1Panel_R, (int)arrowData.gradetionColor1Panel_G, (int)arrowData.gradetionColor1Panel_B);
-					Color gradeColor2 = Color.FromArgb((int)arrowData.gradetionColor2Panel_R, (int)arrowData.gradetionColor2Panel_G, (int)arrowData.gradetionColor2Panel_B);
+					Color gradeColor1 = Color.FromArgb(arrowData.gradetionColor1Panel_R, arrowData.gradetionColor1Panel_G, arrowData.gradetionColor1Panel_B);
+					Color gradeColor2 = Color.FromArgb(arrowData.gradetionColor2Panel_R, arrowData.gradetionColor2Panel_G, arrowData.gradetionColor2Panel_B);
 					System.Drawing.Drawing2D.LinearGradientMode gradeDirection = GradeModeFromNumber(arrowData.gradetionDirection);
 
 					// The gradient spans the head plus the shaft, by the full height. For example,
@@ -360,14 +360,14 @@ namespace Arrow
 				// 半分のみ塗りつぶし用のポリゴンを作り、塗る
 				if (arrowData.paint2Enabled == true)
 				{
-					Color myColor2 = Color.FromArgb((int)arrowData.color2Panel_R, (int)arrowData.color2Panel_G, (int)arrowData.color2Panel_B);
+					Color myColor2 = Color.FromArgb(arrowData.color2Panel_R, arrowData.color2Panel_G, arrowData.color2Panel_B);
 					Brush myBrush2 = new SolidBrush(myColor2);
 
 					System.Drawing.Drawing2D.GraphicsPath path2 = new System.Drawing.Drawing2D.GraphicsPath();
 					path2 = new System.Drawing.Drawing2D.GraphicsPath();
 
 					path2.AddLine(arrowPoints[0], arrowPoints[1]);
-					path2.AddArc(arrowPoints[0].X, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f), arrowData.shaftR * 2.0f, (float)arrowData.shaftR * 2.0f, 90.0f, 90.0f);
+					path2.AddArc(arrowPoints[0].X, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f), arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 90.0f, 90.0f);
 
 					path2.AddLine(arrowPoints[2], arrowPoints[3]);
 					path2.AddLine(arrowPoints[3], arrowPoints[4]);
@@ -447,7 +447,7 @@ namespace Arrow
 				#region 影入れ
 				if (arrowData.shadowEnabled == true)
 				{
-					Color myShadowColor = Color.FromArgb((int)arrowData.shadowColorPanel_A, (int)arrowData.shadowColorPanel_R, (int)arrowData.shadowColorPanel_G, (int)arrowData.shadowColorPanel_B);
+					Color myShadowColor = Color.FromArgb(arrowData.shadowColorPanel_A, arrowData.shadowColorPanel_R, arrowData.shadowColorPanel_G, arrowData.shadowColorPanel_B);
 
 					Brush myShadowBrush = new SolidBrush(myShadowColor);
 
@@ -542,8 +542,8 @@ namespace Arrow
 				// グラデーション着色用のブラシを作り、適応
 				if (arrowData.gradetionEnabled == true)
 				{
-					Color gradeColor1 = Color.FromArgb((int)arrowData.gradetionColor1Panel_R, (int)arrowData.gradetionColor1Panel_G, (int)arrowData.gradetionColor1Panel_B);
-					Color gradeColor2 = Color.FromArgb((int)arrowData.gradetionColor2Panel_R, (int)arrowData.gradetionColor2Panel_G, (int)arrowData.gradetionColor2Panel_B);
+					Color gradeColor1 = Color.FromArgb(arrowData.gradetionColor1Panel_R, arrowData.gradetionColor1Panel_G, arrowData.gradetionColor1Panel_B);
+					Color gradeColor2 = Color.FromArgb(arrowData.gradetionColor2Panel_R, arrowData.gradetionColor2Panel_G, arrowData.gradetionColor2Panel_B);
 					System.Drawing.Drawing2D.LinearGradientMode gradeDirection = GradeModeFromNumber(arrowData.gradetionDirection);
 
 					SizeF gradeSize = new SizeF(arrowData.width + arrowData.shaftWidth, arrowData.height);
@@ -556,7 +556,7 @@ namespace Arrow
 				// 半分のみ塗りつぶし用のポリゴンを作り、塗る
 				if (arrowData.paint2Enabled == true)
 				{
-					Color myColor2 = Color.FromArgb((int)arrowData.color2Panel_R, (int)arrowData.color2Panel_G, (int)arrowData.color2Panel_B);
+					Color myColor2 = Color.FromArgb(arrowData.color2Panel_R, arrowData.color2Panel_G, arrowData.color2Panel_B);
 					Brush myBrush2 = new SolidBrush(myColor2);
 
 					System.Drawing.Drawing2D.GraphicsPath path2 = new System.Drawing.Drawing2D.GraphicsPath();
@@ -650,7 +650,7 @@ namespace Arrow
 					// shadow can therefore fall on an earlier chevron's body.
 					if (arrowData.shadowEnabled == true)
 					{
-						Color myShadowColor = Color.FromArgb((int)arrowData.shadowColorPanel_A, (int)arrowData.shadowColorPanel_R, (int)arrowData.shadowColorPanel_G, (int)arrowData.shadowColorPanel_B);
+						Color myShadowColor = Color.FromArgb(arrowData.shadowColorPanel_A, arrowData.shadowColorPanel_R, arrowData.shadowColorPanel_G, arrowData.shadowColorPanel_B);
 
 						Brush myShadowBrush = new SolidBrush(myShadowColor);
 
@@ -745,8 +745,8 @@ namespace Arrow
 					// グラデーション着色用のブラシを作り、適応
 					if (arrowData.gradetionEnabled == true)
 					{
-						Color gradeColor1 = Color.FromArgb((int)arrowData.gradetionColor1Panel_R, (int)arrowData.gradetionColor1Panel_G, (int)arrowData.gradetionColor1Panel_B);
-						Color gradeColor2 = Color.FromArgb((int)arrowData.gradetionColor2Panel_R, (int)arrowData.gradetionColor2Panel_G, (int)arrowData.gradetionColor2Panel_B);
+						Color gradeColor1 = Color.FromArgb(arrowData.gradetionColor1Panel_R, arrowData.gradetionColor1Panel_G, arrowData.gradetionColor1Panel_B);
+						Color gradeColor2 = Color.FromArgb(arrowData.gradetionColor2Panel_R, arrowData.gradetionColor2Panel_G, arrowData.gradetionColor2Panel_B);
 						System.Drawing.Drawing2D.LinearGradientMode gradeDirection = GradeModeFromNumber(arrowData.gradetionDirection);
 
 						SizeF gradeSize = new SizeF(arrowData.width + arrowData.shaftWidth, arrowData.height);
@@ -761,7 +761,7 @@ namespace Arrow
 					// 半分のみ塗りつぶし用のポリゴンを作り、塗る
 					if (arrowData.paint2Enabled == true)
 					{
-						Color myColor2 = Color.FromArgb((int)arrowData.color2Panel_R, (int)arrowData.color2Panel_G, (int)arrowData.color2Panel_B);
+						Color myColor2 = Color.FromArgb(arrowData.color2Panel_R, arrowData.color2Panel_G, arrowData.color2Panel_B);
 						Brush myBrush2 = new SolidBrush(myColor2);
 
 						System.Drawing.Drawing2D.GraphicsPath path2 = new System.Drawing.Drawing2D.GraphicsPath();
@@ -867,7 +867,7 @@ namespace Arrow
 				// fill.
 				if (arrowData.shadowEnabled == true)
 				{
-					Color myShadowColor = Color.FromArgb((int)arrowData.shadowColorPanel_A, (int)arrowData.shadowColorPanel_R, (int)arrowData.shadowColorPanel_G, (int)arrowData.shadowColorPanel_B);
+					Color myShadowColor = Color.FromArgb(arrowData.shadowColorPanel_A, arrowData.shadowColorPanel_R, arrowData.shadowColorPanel_G, arrowData.shadowColorPanel_B);
 
 					Brush myShadowBrush = new SolidBrush(myShadowColor);
 
@@ -972,8 +972,8 @@ namespace Arrow
 				// グラデーション着色用のブラシを作り、適応
 				if (arrowData.gradetionEnabled == true)
 				{
-					Color gradeColor1 = Color.FromArgb((int)arrowData.gradetionColor1Panel_R, (int)arrowData.gradetionColor1Panel_G, (int)arrowData.gradetionColor1Panel_B);
-					Color gradeColor2 = Color.FromArgb((int)arrowData.gradetionColor2Panel_R, (int)arrowData.gradetionColor2Panel_G, (int)arrowData.gradetionColor2Panel_B);
+					Color gradeColor1 = Color.FromArgb(arrowData.gradetionColor1Panel_R, arrowData.gradetionColor1Panel_G, arrowData.gradetionColor1Panel_B);
+					Color gradeColor2 = Color.FromArgb(arrowData.gradetionColor2Panel_R, arrowData.gradetionColor2Panel_G, arrowData.gradetionColor2Panel_B);
 					System.Drawing.Drawing2D.LinearGradientMode gradeDirection = GradeModeFromNumber(arrowData.gradetionDirection);
 
 					SizeF gradeSize = new SizeF(arrowData.width + arrowData.shaftWidth, arrowData.height);
@@ -1081,7 +1081,7 @@ namespace Arrow
 				#region 影入れ
 				if (arrowData.shadowEnabled == true)
 				{
-					Color myShadowColor = Color.FromArgb((int)arrowData.shadowColorPanel_A, (int)arrowData.shadowColorPanel_R, (int)arrowData.shadowColorPanel_G, (int)arrowData.shadowColorPanel_B);
+					Color myShadowColor = Color.FromArgb(arrowData.shadowColorPanel_A, arrowData.shadowColorPanel_R, arrowData.shadowColorPanel_G, arrowData.shadowColorPanel_B);
 
 					Brush myShadowBrush = new SolidBrush(myShadowColor);
 
@@ -1224,8 +1224,8 @@ namespace Arrow
 				// グラデーション着色用のブラシを作り、適応
 				if (arrowData.gradetionEnabled == true)
 				{
-					Color gradeColor1 = Color.FromArgb((int)arrowData.gradetionColor1Panel_R, (int)arrowData.gradetionColor1Panel_G, (int)arrowData.gradetionColor1Panel_B);
-					Color gradeColor2 = Color.FromArgb((int)arrowData.gradetionColor2Panel_R, (int)arrowData.gradetionColor2Panel_G, (int)arrowData.gradetionColor2Panel_B);
+					Color gradeColor1 = Color.FromArgb(arrowData.gradetionColor1Panel_R, arrowData.gradetionColor1Panel_G, arrowData.gradetionColor1Panel_B);
+					Color gradeColor2 = Color.FromArgb(arrowData.gradetionColor2Panel_R, arrowData.gradetionColor2Panel_G, arrowData.gradetionColor2Panel_B);
 					System.Drawing.Drawing2D.LinearGradientMode gradeDirection = GradeModeFromNumber(arrowData.gradetionDirection);
 
 					// The gradient covers both heads and the shaft, which is why width is doubled
@@ -1242,7 +1242,7 @@ namespace Arrow
 				// 半分のみ塗りつぶし用のポリゴンを作り、塗る
 				if (arrowData.paint2Enabled == true)
 				{
-					Color myColor2 = Color.FromArgb((int)arrowData.color2Panel_R, (int)arrowData.color2Panel_G, (int)arrowData.color2Panel_B);
+					Color myColor2 = Color.FromArgb(arrowData.color2Panel_R, arrowData.color2Panel_G, arrowData.color2Panel_B);
 					Brush myBrush2 = new SolidBrush(myColor2);
 
 					System.Drawing.Drawing2D.GraphicsPath path2 = new System.Drawing.Drawing2D.GraphicsPath();

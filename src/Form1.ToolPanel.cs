@@ -1030,8 +1030,8 @@ namespace Arrow
             // The drop point is moved back by half the arrow image, so the click becomes the
             // arrow's centre. Width / 2 is integer division before the float scaling, so an odd
             // width of 101 gives 50, not 50.5.
-            ScalePoint.X = nowPoint.X - arrowDrawPicture.Width / 2 * 1.0f / (adjust); 
-            ScalePoint.Y = nowPoint.Y - arrowDrawPicture.Height / 2 * 1.0f / (adjust);
+            ScalePoint.X = nowPoint.X - arrowDrawPicture.Width / 2 / adjust;
+            ScalePoint.Y = nowPoint.Y - arrowDrawPicture.Height / 2 / adjust;
             // The size is given in millimetres as well: Mono's libgdiplus otherwise takes the
             // image's pixels as page units instead of drawing it at its 100 dpi size.
             bitmapGraphics.DrawImage(arrowDrawPicture.Image, ScalePoint.X, ScalePoint.Y, arrowDrawPicture.Width / adjust, arrowDrawPicture.Height / adjust);

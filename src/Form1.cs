@@ -1996,7 +1996,7 @@ namespace Arrow
 			lineCheckBox.Checked = true;
 			// The line width defaults to 0.5. It adds to the canvas size computed in
 			// InitializeData.
-			lineWidthNumericUpDown.Value = (decimal)0.5;
+			lineWidthNumericUpDown.Value = 0.5m;
 			lineColorPanel.BackColor = Color.Black;
 			paintCheckBox.Checked = true;
 			paint2CheckBox.Checked = false;
@@ -2041,7 +2041,7 @@ namespace Arrow
 			// that 0 raises an exception in drawing. Any later code that reads shaftR can rely on
 			// it being positive.
 			if(arrowData.shaftR <= 0){
-				arrowData.shaftR = (float)0.05; // ０ではｎｕｌｌの例外が発生するため
+				arrowData.shaftR = 0.05f; // ０ではｎｕｌｌの例外が発生するため
 			}
 			arrowData.distans = (float)distansNumeric.Value;
 			arrowData.lineEnabled = lineCheckBox.Checked;
