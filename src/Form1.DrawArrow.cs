@@ -204,7 +204,6 @@ namespace Arrow
 					Brush myShadowBrush = new SolidBrush(myShadowColor);
 
 					System.Drawing.Drawing2D.GraphicsPath pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
-					pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
 
 					// Directions 0 to 5 mean up, upper right, lower right, down, lower left and
 					// upper left. Any other value leaves pathShadow empty, so no shadow is drawn.
@@ -364,7 +363,6 @@ namespace Arrow
 					Brush myBrush2 = new SolidBrush(myColor2);
 
 					System.Drawing.Drawing2D.GraphicsPath path2 = new System.Drawing.Drawing2D.GraphicsPath();
-					path2 = new System.Drawing.Drawing2D.GraphicsPath();
 
 					path2.AddLine(arrowPoints[0], arrowPoints[1]);
 					path2.AddArc(arrowPoints[0].X, -1.0f * (arrowPoints[10].Y + arrowData.shaftR * 2.0f), arrowData.shaftR * 2.0f, arrowData.shaftR * 2.0f, 90.0f, 90.0f);
@@ -452,7 +450,6 @@ namespace Arrow
 					Brush myShadowBrush = new SolidBrush(myShadowColor);
 
 					System.Drawing.Drawing2D.GraphicsPath pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
-					pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
 
 					switch (arrowData.shadowDirection)
 					{
@@ -560,7 +557,6 @@ namespace Arrow
 					Brush myBrush2 = new SolidBrush(myColor2);
 
 					System.Drawing.Drawing2D.GraphicsPath path2 = new System.Drawing.Drawing2D.GraphicsPath();
-					path2 = new System.Drawing.Drawing2D.GraphicsPath();
 
 					// The triangle from tip (3) to lower back corner (5) to notch (0) is the lower
 					// half of the chevron.
@@ -655,7 +651,6 @@ namespace Arrow
 						Brush myShadowBrush = new SolidBrush(myShadowColor);
 
 						System.Drawing.Drawing2D.GraphicsPath pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
-						pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
 
 						switch (arrowData.shadowDirection)
 						{
@@ -765,7 +760,6 @@ namespace Arrow
 						Brush myBrush2 = new SolidBrush(myColor2);
 
 						System.Drawing.Drawing2D.GraphicsPath path2 = new System.Drawing.Drawing2D.GraphicsPath();
-						path2 = new System.Drawing.Drawing2D.GraphicsPath();
 
 						path2.AddLine(arrowPoints[3], arrowPoints[4]);
 						path2.AddLine(arrowPoints[4], arrowPoints[5]);
@@ -872,7 +866,6 @@ namespace Arrow
 					Brush myShadowBrush = new SolidBrush(myShadowColor);
 
 					System.Drawing.Drawing2D.GraphicsPath pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
-					pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
 
 					switch (arrowData.shadowDirection)
 					{
@@ -1086,7 +1079,6 @@ namespace Arrow
 					Brush myShadowBrush = new SolidBrush(myShadowColor);
 
 					System.Drawing.Drawing2D.GraphicsPath pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
-					pathShadow = new System.Drawing.Drawing2D.GraphicsPath();
 
 					switch (arrowData.shadowDirection)
 					{
@@ -1246,7 +1238,6 @@ namespace Arrow
 					Brush myBrush2 = new SolidBrush(myColor2);
 
 					System.Drawing.Drawing2D.GraphicsPath path2 = new System.Drawing.Drawing2D.GraphicsPath();
-					path2 = new System.Drawing.Drawing2D.GraphicsPath();
 
 					// Points 0 to 7 run from tip to tip along the lower side, so this fills the
 					// lower half of the whole shape.
