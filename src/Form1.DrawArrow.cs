@@ -60,7 +60,7 @@ namespace Arrow
 			// clears and publishes the image.
 			if (arrowData.type == 0)
 			{
-				#region 通常矢印b
+				#region 通常矢印
 				// 着色用矢印の生成
 				#region 線の矢印
 				// 矢印線の描画
@@ -386,7 +386,7 @@ namespace Arrow
 			// notch, pushed forward by backtilt.
 			if (arrowData.type == 1)
 			{
-				#region 縞矢印b
+				#region 縞矢印
 				// The new array drops the type 0 points. Only indices 0 to 5 are used by this
 				// shape.
 				arrowPoints = new PointF[6];
@@ -771,7 +771,7 @@ namespace Arrow
 						gD.FillPath(myBrush2, path2);
 					}
 				}
-				#endregion 縞矢印
+				#endregion 二重矢印
 			}
 
 			// Type 3 has a single head on one side. The shaft's lower edge (positive Y) runs
