@@ -359,9 +359,8 @@ namespace Arrow
 
 			if(this.グリッド表示ToolStripMenuItem.Checked){
 				// グリッド描画 
-				int j = 0;
-				// Loop index i is a millimetre position. Vertical and horizontal lines share the
-				// same counter, because j always equals i.
+				// Loop index i is a millimetre position, used for both the vertical and the
+				// horizontal line.
 				for( int i = 0; i < cantPointWidth; i++ ){
 					Pen repetiveLightPen;
 					// Every 5 mm gets a stronger colour, every 10 mm gets LightPink, and the
@@ -382,10 +381,8 @@ namespace Arrow
 					// The horizontal line ends at bitmap.Width, which is a pixel count used here
 					// as millimetres. That is longer than the image, so the line reaches the right
 					// edge.
-					g.DrawLine(repetiveLightPen, 0, j, bitmap.Width, j);
+					g.DrawLine(repetiveLightPen, 0, i, bitmap.Width, i);
 					repetiveLightPen.Dispose();
-
-					j++;   
 				}
 			}//終了　グリッド表示チェック
 
